@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Insertar1 : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}
