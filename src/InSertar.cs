@@ -41,7 +41,7 @@ public class InSertar : MonoBehaviour
         }
         else if (insertar == true)
         {
-            transform.position = new Vector3(transform.position.x + 1, transform.position.y, sertaru.transform.position.z);
+            transform.position = new Vector3(sertaru.transform.position.x + 1, transform.position.y, sertaru.transform.position.z);
         }
     }
 }

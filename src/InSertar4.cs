@@ -42,7 +42,7 @@ public class InSertar4 : MonoBehaviour
         }
         else if (insertar2 == true)
         {
-            transform.position = new Vector3(transform.position.x + 1, transform.position.y, sertaru2.transform.position.z);
+            transform.position = new Vector3(sertaru2.transform.position.x + 1, transform.position.y, sertaru2.transform.position.z);
         }
     }
 }

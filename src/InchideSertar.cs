@@ -16,7 +16,7 @@ public class InchideSertar : MonoBehaviour
             Deschis = 1;
         }
 
-        else if (speed1 >= 3.1f && ok1 <= 41)
+        else if (speed1 > 3 && ok1 <= 41)
         {
             transform.Translate(-1 * 0 * Time.deltaTime, -1 * speed1 * Time.deltaTime, -1 * 0 * Time.deltaTime);
             ok1++;

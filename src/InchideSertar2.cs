@@ -15,7 +15,7 @@ public class InchideSertar2 : MonoBehaviour
             Deschis3 = 1;
         }
 
-        else if (speed3 >= 3.1f && ok3 <= 41)
+        else if (speed3 > 3 && ok3 <= 41)
         {
             transform.Translate(-1 * 0 * Time.deltaTime, -1 * speed3 * Time.deltaTime, -1 * 0 * Time.deltaTime);
             ok3++;

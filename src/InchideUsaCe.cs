@@ -15,7 +15,7 @@ public class InchideUsaCe : MonoBehaviour
             Deschis = 1;
         }
 
-        else if (speed1 >= 3.1f && ok1 <= 62)
+        else if (speed1 > 3 && ok1 <= 62)
         {
             transform.Translate(-1 * 0 * Time.deltaTime, -1 * 0 * Time.deltaTime, -1 * speed1 * Time.deltaTime);
             ok1++;
@@ -25,8 +25,8 @@ public class InchideUsaCe : MonoBehaviour
         }
         else if (speed1 <= 3.1f && ok1 == 43 && speed1 >= 0.01)
         {
-            // ok1 passes 43 during the steady phase, but the branch above wins while speed1 is 3.1
-            // or more.
+            // ok1 passes 43 during the steady phase, but the branch above wins while speed1 is
+            // above 3.
             transform.Translate(-1 * 0 * Time.deltaTime, -1 * 0 * Time.deltaTime, -1 * speed1 * Time.deltaTime);
 
             speed1 = speed1 - 0.1f;

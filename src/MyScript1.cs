@@ -86,7 +86,7 @@ public class MyScript1 : MonoBehaviour
     public FixedTouchField TouchField;
     public GameObject camera1;
     public FixedButon2 Pressed2;
-    public SubMasa Pressed3;
+    public FixedButon3 Pressed3;
     public GameObject ButonHide;
     public bool a = true;
     public int ok = 0;
@@ -589,8 +589,8 @@ public class MyScript1 : MonoBehaviour
         }
 
         // The first raised flag in numeric order wins. Its flag and the press are both cleared, so
-        // the switch happens once per press. The player camera and collider are turned off here,
-        // and nothing in this script turns them back on.
+        // the switch happens once per press. The player camera and collider are turned off here;
+        // the spot's MyScript2 turns them back on.
         if (Pressed3.Pressed3 == true && TeAscunzi == true)
         {
             TeAscunzi = false;

@@ -272,11 +272,11 @@ public class NPC1 : MonoBehaviour
             odata = false;
         }
 
-        // Noise handling mirrors NPC with the same comparison, so exactly one of the two enemies
-        // responds unless the distances are equal.
+        // Noise handling mirrors NPC with the comparison turned round, so exactly one of the two
+        // enemies, the nearer, responds unless the distances are equal.
         if (apicat1.picatpejos1 == true && timeCauta < 0.5f)
         {
-            if (ilbat.distanta2gigi2 > ilbat.distanta1gigi1)
+            if (ilbat.distanta1gigi1 > ilbat.distanta2gigi2)
             {
                 // The marker goes to the player's position.
                 CheckpointSunet.transform.position = target.transform.position;
@@ -284,7 +284,7 @@ public class NPC1 : MonoBehaviour
                 vinlasunet = true;
                 apicat1.picatpejos1 = false;
             }
-            else if (ilbat.distanta2gigi2 < ilbat.distanta1gigi1)
+            else if (ilbat.distanta1gigi1 < ilbat.distanta2gigi2)
             {
                 apicat1.picatpejos1 = false;
             }
