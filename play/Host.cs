@@ -197,10 +197,11 @@ public class Host
         }
     }
 
-    /// <summary>Turns the camera to the object of that name, or else the first shown one with that tag.</summary>
+    /// <summary>Turns the camera to the shown object of that name, or else the first shown one with that tag.</summary>
     static void Aim(string target, List<string> lines)
     {
-        GameObject o = Engine.Find(target) ?? Engine.Objects.FirstOrDefault(x => x.activeInHierarchy && x.tag == target);
+        GameObject o = Engine.Objects.FirstOrDefault(x => x.activeInHierarchy && x.name == target)
+            ?? Engine.Objects.FirstOrDefault(x => x.activeInHierarchy && x.tag == target);
         Camera camera = Camera.main;
         if (o == null || camera == null) return;
         Vector3 to = o.transform.position - camera.transform.position;

@@ -109,17 +109,17 @@ public static class Joc
         ("Covor", "Covor"), ("Calculator", "desktop"), ("ColiderFence", "ColiderFence"), ("OnClickDo", null),
     };
 
-    /// <summary>The drawers' spawn markers beside them, by drawer, and how the drawer slides.</summary>
+    /// <summary>The drawers, their spawn markers beside them on the side their riders keep, and how they slide.</summary>
     static readonly (string drawer, string marker, Vector3 slide, Vector3 rider, float elevation)[] Drawers =
     {
-        ("Sertar", "SpawnSertar", Vector3.right, Vector3.right, -30),
-        ("Sertar2", "SpawnSertar2", Vector3.right, Vector3.right, -50),
-        ("Sertar3", "SpawnSertar3", -Vector3.forward, -Vector3.forward, -30),
-        ("Sertar4", "SpawnSertar4", -Vector3.forward, -Vector3.forward, -45),
-        ("Sertar6", "SpawnSertar6", -Vector3.forward, -Vector3.forward, -60),
-        ("Sertar5", "SpawnSertar5", Vector3.forward, Vector3.forward, -30),
-        ("Sertar7", "SpawnSertarSusSecurityRoom", Vector3.forward, Vector3.forward, -45),
-        ("Sertar8", "SpawnSertarJosSecurityRoom", Vector3.forward, Vector3.forward, -60),
+        ("Sertar", "SpawnSertar", -Vector3.right, Vector3.right, -28),
+        ("Sertar2", "SpawnSertar2", -Vector3.right, Vector3.right, -46),
+        ("Sertar3", "SpawnSertar3", -Vector3.forward, -Vector3.forward, -28),
+        ("Sertar4", "SpawnSertar4", -Vector3.forward, -Vector3.forward, -46),
+        ("Sertar6", "SpawnSertar6", -Vector3.forward, -Vector3.forward, -64),
+        ("Sertar5", "SpawnSertar5", Vector3.forward, Vector3.forward, -28),
+        ("Sertar7", "SpawnSertarSusSecurityRoom", Vector3.forward, Vector3.forward, -46),
+        ("Sertar8", "SpawnSertarJosSecurityRoom", Vector3.forward, Vector3.forward, -64),
     };
 
     /// <summary>Trigger zones the player walks into, in a row behind the start.</summary>
@@ -163,7 +163,7 @@ public static class Joc
         camera1.AddComponent<InteractScript>().enabled = !ascunsa;
         if (ascunsa) camera1.AddComponent<CameraAscunsa>();
         camera1.AddComponent<FlashlightToggle>();
-        Obj("SpawnObj", new Vector3(0, 0, 1.5f), parent: eu.transform);
+        Obj("SpawnObj", new Vector3(0, 0, 3), parent: eu.transform);
         Obj("PlayerManager", Vector3.zero).AddComponent<PlayerManager>();
         Obj("TrigerUsaIntrare", Vector3.zero, radius: 2f, trigger: true).AddComponent<trigerusaintrare>();
 
@@ -176,8 +176,8 @@ public static class Joc
 
         foreach (var (name, tag) in Tools)
         {
-            Obj(name + "PeJos", Next(), tag, radius: 0.5f);
-            Obj(name, new Vector3(0.35f, 0.1f, 0.7f), tag, parent: eu.transform, radius: 0.5f).SetActive(false);
+            Obj(name + "PeJos", Next(), tag, radius: 0.3f);
+            Obj(name, new Vector3(0.3f, -0.3f, 0.6f), tag, parent: eu.transform, radius: 0.15f).SetActive(false);
         }
         foreach (var (name, tag, axis, index) in Doors)
         {
@@ -187,7 +187,7 @@ public static class Joc
             script.index = index;
             Obj(name + "Maner", Vector3.zero, tag, parent: door.transform, radius: 0.5f, trigger: true);
         }
-        foreach (var (name, index) in PlainKeys) Obj(name, Next(), "Key", radius: 0.5f).AddComponent<Key>().index = index;
+        foreach (var (name, index) in PlainKeys) Obj(name, Next(), "Key", radius: 0.3f).AddComponent<Key>().index = index;
         Engine.Find("CartelaGalbenaPeJos").AddComponent<Key>().index = 20;
         foreach (var (name, tag) in Tapped) Obj(name, Next(), tag, radius: 0.5f);
         Obj("Veceu", Eye + new Vector3(-4.48f, -0.39f, 0), "Veceu", radius: 0.5f);
@@ -207,7 +207,7 @@ public static class Joc
         {
             var d = Drawers[i];
             // The drawer slides sideways across the view, from the axis that points along its slide.
-            Vector3 start = Quaternion.Euler(0, d.slide == Vector3.right ? 0 : d.slide == Vector3.forward ? 270 : 90, 0) * Vector3.forward;
+            Vector3 start = Quaternion.Euler(0, d.slide == -Vector3.right ? 180 : d.slide == Vector3.forward ? 270 : 90, 0) * Vector3.forward;
             Vector3 at = Eye + Quaternion.LookRotation(start) * Quaternion.Euler(-d.elevation, 0, 0) * Vector3.forward * 3.5f;
             GameObject drawer = Obj(d.drawer, at, d.drawer, radius: 0.6f, trigger: true);
             drawer.transform.rotation = Quaternion.LookRotation(d.slide) * Quaternion.Euler(90, 0, 0);
@@ -221,7 +221,7 @@ public static class Joc
                 drawer.AddComponent<DeschideSertar2>();
                 drawer.AddComponent<InchideSertar2>();
             }
-            Obj(d.marker, at + d.rider);
+            Obj(d.marker, at + d.rider * 0.8f);
         }
         Type[] riders = { typeof(InSertar), typeof(InSertar2), typeof(InSertar3), typeof(InSertar4), typeof(InSertar5), typeof(InSertar6), typeof(InSertar7), typeof(InSertar8) };
         string[] carried = { "CiocanPeJos", "CartelaSecurityPeJos", "CheieSeifPeJos", "CheieBucatariePeJos", "CheieSalaMesePeJos", "CheieSubsolPeJos", "FirizPeJos", "CutitPeJos" };
