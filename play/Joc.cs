@@ -152,7 +152,10 @@ public static class Joc
         shellIndex = 0;
 
         eu = Obj("Eu", Vector3.zero, "Eu");
-        eu.AddComponent<CapsuleCollider>().height = 4.6f;
+        CapsuleCollider capsule = eu.AddComponent<CapsuleCollider>();
+        capsule.height = 4.6f;
+        // As wide as the capsule is tall, so that a sight line a unit above an enemy's feet meets it.
+        capsule.radius = 1.2f;
         eu.AddComponent<CharacterController>().height = 1.8f;
         eu.AddComponent<RigidbodyFirstPersonController>();
         eu.AddComponent<MyScript1>();

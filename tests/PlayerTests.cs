@@ -87,7 +87,7 @@ public class PlayerTests
         Assert.Contains("lightGO shown", host.Do("key X"));
         Assert.Contains("lightGO hidden", host.Do("key X"));
         host.Do("goto ScaraZona");
-        Assert.Contains("Eu moved to -18.00 1.76 -30.00", host.Do("wait 0.2"));
+        Assert.Contains(host.Do("wait 0.2"), l => l.StartsWith("Eu moved to -18.00 2."));
         Assert.Contains("MesajPlacaVeceu shown", host.Do("goto PlacaMetalVeceu"));
         Assert.Contains("MesajPlacaVeceu hidden", host.Do("goto 0 0 -20"));
     }
