@@ -72,7 +72,9 @@ public class Host
             lines.Add("cannot do: " + command.Trim());
         }
         bool loaded = Engine.Events.Any(e => e.StartsWith("scene ") && e.EndsWith(" loaded"));
-        if (!loaded)
+        // A scene loaded anew plays its first frame at once, as at the start.
+        if (loaded) Engine.Step(Frame);
+        else
         {
             foreach (GameObject o in Engine.Objects)
                 if (before.TryGetValue(o, out State s)) Compare(o, s, lines);

@@ -195,16 +195,19 @@ public static class Joc
         foreach (var (name, tag) in Tapped) Obj(name, Next(), tag, radius: 0.5f);
         Obj("Veceu", Eye + new Vector3(-4.48f, -0.39f, 0), "Veceu", radius: 0.5f);
         Obj("DulapKeyPad", Eye + new Vector3(2.79f, -0.69f, -2.79f), "DulapKeyPad", radius: 0.5f).AddComponent<EInCol>();
-        Obj("KeyPad", Vector3.zero).AddComponent<CodePanel>();
-        Obj("KeyPad1", Vector3.zero).AddComponent<CodePanel1>();
-        Obj("KeyPad1.DulapKeyPad", new Vector3(-6, 0.3f, -33), "DulapKeyPad", radius: 0.5f);
+        foreach (string name in new[] { "KeyPad", "KeyPad1" }) Obj(name, Vector3.zero).AddComponent<AudioSource>();
+        Engine.Find("KeyPad").AddComponent<CodePanel>();
+        Engine.Find("KeyPad1").AddComponent<CodePanel1>();
+        // Shut at 90 degrees about y, as EInCol1 turns it back to.
+        Obj("KeyPad1.DulapKeyPad", new Vector3(-6, 0.3f, -33), "DulapKeyPad", radius: 0.5f).transform.rotation = Quaternion.Euler(0, 90, 0);
         Obj("PadLock.DulapKeyPad", Vector3.zero, "DulapKeyPad");
         Obj("scriecodul", Vector3.zero).AddComponent<scriecodul>();
         Obj("Covor1", new Vector3(3, -1, 3)).AddComponent<DaCovoru>();
         Obj("DeActivat", new Vector3(-3, 0, 6)).AddComponent<DeschidePoartaMare>();
         GameObject cell = Obj("Usa", new Vector3(6, 0, 6));
-        cell.AddComponent<DeschideUsaCelule>();
-        cell.AddComponent<InchideUsaCe>();
+        // The cell door's movers wait, disabled, for the lever.
+        cell.AddComponent<DeschideUsaCelule>().enabled = false;
+        cell.AddComponent<InchideUsaCe>().enabled = false;
 
         for (int i = 0; i < Drawers.Length; i++)
         {
