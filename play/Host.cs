@@ -232,7 +232,7 @@ public class Host
                 lines.Add("error in " + mb.GetType().Name + "." + w[2] + ": " + e.InnerException?.Message);
                 return;
             }
-            if (result is SlicedHull hull) Sliced(hull, mb.transform, lines);
+            if (result is SlicedHull hull) Sliced(hull, (GameObject)args[0], mb.transform, lines);
             else if (m.ReturnType == typeof(SlicedHull)) lines.Add("sliced: the plane misses it");
             return;
         }
@@ -240,9 +240,8 @@ public class Host
     }
 
     /// <summary>Says how many triangles each hull has and on which side of the slicing plane they lie.</summary>
-    static void Sliced(SlicedHull hull, Transform slicer, List<string> lines)
+    static void Sliced(SlicedHull hull, GameObject target, Transform slicer, List<string> lines)
     {
-        GameObject target = Engine.Objects.First(o => o.GetComponent<MeshFilter>()?.mesh != null);
         foreach (var (label, mesh) in new[] { ("upper", hull.upperHull), ("lower", hull.lowerHull) })
         {
             float[] side = mesh.vertices.Select(v => Vector3.Dot(target.transform.rotation * v + target.transform.position - slicer.position, slicer.up)).ToArray();

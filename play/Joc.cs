@@ -279,6 +279,7 @@ public static class Joc
             .Select((p, i) => Obj("Punct" + i, p)).ToArray();
         Obj("PlaneUsageExample", new Vector3(20, 1, 30)).AddComponent<PlaneUsageExample>();
         Obj("Cub", new Vector3(20, 1, 30)).AddComponent<MeshFilter>().mesh = Cube();
+        Obj("Cub1", new Vector3(20, 4, 30)).AddComponent<MeshFilter>().mesh = Cube();
 
         FillAll();
         Vector3 back = new Vector3(0, 0, -60);

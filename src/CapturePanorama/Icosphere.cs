@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace CapturePanorama
@@ -79,9 +80,39 @@ namespace CapturePanorama
             return m;
         }
 
+        // Splits every triangle into four at its edge midpoints, keeping each face's winding. The
+        // midpoint of an edge is made once and shared by the two triangles beside it, then pushed out
+        // onto the sphere the vertices lie on.
         static void Refine(Mesh m)
         {
-            throw new Exception("TODO");
+            List<Vector3> vs = new List<Vector3>(m.vertices);
+            float radius = vs[0].magnitude;
+            Dictionary<long, int> midpoints = new Dictionary<long, int>();
+            int[] tris = m.triangles;
+            int[] refined = new int[tris.Length * 4];
+
+            for (int i = 0; i < tris.Length; i += 3) {
+                int a = tris[i], b = tris[i + 1], c = tris[i + 2];
+                int ab = Midpoint(a, b, vs, midpoints, radius);
+                int bc = Midpoint(b, c, vs, midpoints, radius);
+                int ca = Midpoint(c, a, vs, midpoints, radius);
+                int[] four = { a, ab, ca, b, bc, ab, c, ca, bc, ab, bc, ca };
+                Array.Copy(four, 0, refined, i * 4, four.Length);
+            }
+
+            m.vertices = vs.ToArray();
+            m.triangles = refined;
+        }
+
+        static int Midpoint(int a, int b, List<Vector3> vs, Dictionary<long, int> midpoints, float radius)
+        {
+            long key = Math.Min(a, b) * (long)int.MaxValue + Math.Max(a, b);
+            if (!midpoints.TryGetValue(key, out int index)) {
+                vs.Add(((vs[a] + vs[b]) / 2f).normalized * radius);
+                index = vs.Count - 1;
+                midpoints[key] = index;
+            }
+            return index;
         }
     }
 }
