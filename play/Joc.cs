@@ -242,6 +242,8 @@ public static class Joc
         for (int n = 2; n <= 32; n++) Zones.Add(("submasa" + n, "submasa" + n));
         for (int i = 0; i < Zones.Count; i++)
             Obj(Zones[i].name, new Vector3(-60 + 6 * (i % 21), 0, -30 - 8 * (i / 21)), Zones[i].tag, radius: 1f, trigger: true);
+        // Where an enemy walks in, it no longer stops for a door.
+        Obj("NuDeschide", new Vector3(0, 0, -46), "NuDeschide", radius: 1f, trigger: true);
         Engine.Find("PlacaMetalVeceu").AddComponent<placametalveceu>();
         Engine.Find("EInCol1").AddComponent<EInCol1>();
         Engine.Find("PadLock").AddComponent<PadLock>();

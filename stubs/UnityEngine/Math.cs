@@ -29,7 +29,6 @@ namespace UnityEngine
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
         public static Vector3 zero => new Vector3(0, 0, 0);
-        public static Vector3 one => new Vector3(1, 1, 1);
         public static Vector3 up => new Vector3(0, 1, 0);
         public static Vector3 forward => new Vector3(0, 0, 1);
         public static Vector3 right => new Vector3(1, 0, 0);
@@ -186,7 +185,6 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public const float PI = (float)Math.PI;
         public static float Sin(float f) => (float)Math.Sin(f);
         public static float Min(float a, float b) => Math.Min(a, b);
         public static float Abs(float f) => Math.Abs(f);
@@ -198,7 +196,6 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
         public static Color yellow => new Color(1f, 0.92156863f, 0.015686275f, 1f);
         public static Color white => new Color(1, 1, 1, 1);
-        public static Color black => new Color(0, 0, 0, 1);
         public override string ToString() =>
             "color " + Vector3.F(r) + " " + Vector3.F(g) + " " + Vector3.F(b) + " " + Vector3.F(a);
     }

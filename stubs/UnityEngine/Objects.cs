@@ -127,7 +127,6 @@ namespace UnityEngine
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 up => rotation * Vector3.up;
         public Vector3 right => rotation * Vector3.right;
-        public Vector3 eulerAngles => rotation.eulerAngles;
 
         /// <summary>Moves along the transform's own axes.</summary>
         public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);

@@ -13,7 +13,7 @@ namespace UnityEngine
         public static float timeScale = 1f;
     }
 
-    public enum KeyCode { None, C, X, Escape, Space }
+    public enum KeyCode { None, C, X }
 
     public static class Input
     {
@@ -52,7 +52,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Console.Error.WriteLine(message);
         public static void LogError(object message) => Console.Error.WriteLine(message);
     }
 
