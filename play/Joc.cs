@@ -135,18 +135,14 @@ public static class Joc
     static int shellIndex;
     static List<Vector3> shell;
 
-    public static void Register()
-    {
-        Engine.Scenes["Joc"] = () => Build(ascunsa);
-    }
-
     static bool ascunsa;
 
     /// <summary>Builds the scene; with ascunsa, CameraAscunsa handles taps and InteractScript is disabled.</summary>
     public static void Build(bool withCameraAscunsa)
     {
         ascunsa = withCameraAscunsa;
-        Register();
+        // A load of "Joc" builds it anew the same way.
+        Engine.Scenes["Joc"] = () => Build(ascunsa);
         Engine.NewScene("Joc");
         shell = ShellDirections(150).Select(d => Eye + d * ShellRadius).ToList();
         shellIndex = 0;

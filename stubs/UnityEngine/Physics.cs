@@ -32,9 +32,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
-        public Vector3 point { get; internal set; }
-        public float distance { get; internal set; }
-        public Transform transform => collider?.transform;
     }
 
     public static class Physics
@@ -65,7 +62,7 @@ namespace UnityEngine
                 float t = -b - (float)Math.Sqrt(disc);
                 if (t < 0 || t > maxDistance || t >= best) continue;
                 best = t;
-                hitInfo = new RaycastHit { collider = c, point = origin + d * t, distance = t };
+                hitInfo = new RaycastHit { collider = c };
             }
             return hitInfo.collider != null;
         }
