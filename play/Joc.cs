@@ -45,10 +45,10 @@ public static class Joc
     {
         [typeof(NPC1)] = new Dictionary<string, string> { ["."] = "gigi1." },
         [typeof(CodePanel)] = new Dictionary<string, string> { ["PadLock1"] = "KeyPad", ["coliderul"] = "DulapKeyPad" },
-        [typeof(EInCol)] = new Dictionary<string, string> { ["activeazapad"] = "KeyPad", ["deschide"] = "KeyPad", ["doorHinge"] = "DulapKeyPad" },
-        [typeof(scriecodul)] = new Dictionary<string, string> { ["cifrele"] = "KeyPad" },
+        [typeof(EInCol)] = new Dictionary<string, string> { ["activeazapad"] = "KeyPad", ["deschide"] = "CodePanel", ["doorHinge"] = "DulapKeyPad" },
+        [typeof(scriecodul)] = new Dictionary<string, string> { ["cifrele"] = "CodePanel" },
         [typeof(CodePanel1)] = new Dictionary<string, string> { ["."] = "KeyPad1.", ["PadLock1"] = "KeyPad1", ["coliderul"] = "EInCol1" },
-        [typeof(EInCol1)] = new Dictionary<string, string> { ["."] = "KeyPad1.", ["activeazapad"] = "KeyPad1", ["deschide"] = "KeyPad1" },
+        [typeof(EInCol1)] = new Dictionary<string, string> { ["."] = "KeyPad1.", ["activeazapad"] = "KeyPad1", ["deschide"] = "CodePanel1" },
         [typeof(PadLock)] = new Dictionary<string, string> { ["."] = "PadLock." },
         [typeof(ObjectsRandomSpawn)] = new Dictionary<string, string>
         {
@@ -191,12 +191,14 @@ public static class Joc
         foreach (var (name, tag) in Tapped) Obj(name, Next(), tag, radius: 0.5f);
         Obj("Veceu", Eye + new Vector3(-4.48f, -0.39f, 0), "Veceu", radius: 0.5f);
         Obj("DulapKeyPad", Eye + new Vector3(2.79f, -0.69f, -2.79f), "DulapKeyPad", radius: 0.5f).AddComponent<EInCol>();
-        foreach (string name in new[] { "KeyPad", "KeyPad1" }) Obj(name, Vector3.zero).AddComponent<AudioSource>();
-        Engine.Find("KeyPad").AddComponent<CodePanel>();
-        Engine.Find("KeyPad1").AddComponent<CodePanel1>();
+        // Each keypad's script stays shown beside the panel it shows and hides.
+        foreach (string name in new[] { "CodePanel", "CodePanel1" }) Obj(name, Vector3.zero).AddComponent<AudioSource>();
+        Engine.Find("CodePanel").AddComponent<CodePanel>();
+        Engine.Find("CodePanel1").AddComponent<CodePanel1>();
         // Shut at 90 degrees about y, as EInCol1 turns it back to.
         Obj("KeyPad1.DulapKeyPad", new Vector3(-6, 0.3f, -33), "DulapKeyPad", radius: 0.5f).transform.rotation = Quaternion.Euler(0, 90, 0);
-        Obj("PadLock.DulapKeyPad", Vector3.zero, "DulapKeyPad");
+        // By PadLock's zone, as KeyPad1's cabinet stands by EInCol1.
+        Obj("PadLock.DulapKeyPad", new Vector3(0, 0.3f, -33), "DulapKeyPad", radius: 0.5f);
         Obj("scriecodul", Vector3.zero).AddComponent<scriecodul>();
         Obj("Covor1", new Vector3(3, -1, 3)).AddComponent<DaCovoru>();
         Obj("DeActivat", new Vector3(-3, 0, 6)).AddComponent<DeschidePoartaMare>();
@@ -226,7 +228,7 @@ public static class Joc
             Obj(d.marker, at + d.rider * 0.8f);
         }
         Type[] riders = { typeof(InSertar), typeof(InSertar2), typeof(InSertar3), typeof(InSertar4), typeof(InSertar5), typeof(InSertar6), typeof(InSertar7), typeof(InSertar8) };
-        string[] carried = { "CiocanPeJos", "CartelaSecurityPeJos", "CheieSeifPeJos", "CheieBucatariePeJos", "CheieSalaMesePeJos", "CheieSubsolPeJos", "FirizPeJos", "CutitPeJos" };
+        string[] carried = { "CiocanPeJos", "CartelaSecurityPeJos", "CheieSeifPeJos", "CheieBucatariePeJos", "CheieElectricFencePeJos", "CheieSalaMesePeJos", "FirizPeJos", "CutitPeJos" };
         for (int i = 0; i < riders.Length; i++) Add(Engine.Find(carried[i]), riders[i]);
 
         GameObject spawn = Obj("ObjectsRandomSpawn", Vector3.zero);

@@ -39,7 +39,7 @@ public class InSertar6 : MonoBehaviour
         }
         else if (insertar2 == true)
         {
-            transform.position = new Vector3(transform.position.x, transform.position.y, sertaru2.transform.position.z + 1);
+            transform.position = new Vector3(sertaru2.transform.position.x + 1, transform.position.y, transform.position.z);
         }
         else if (insertar4 == true)
         {

@@ -7,16 +7,12 @@ public class PuzzleTests
     static readonly string[] digitNames = { "ZERO", "UNU", "DOI", "TREI", "PATRU", "CINCI", "SASE", "SAPTE", "OPT", "NOUA" };
 
     /// <summary>The code as the display shows it: one digit object shown for each of the five places.</summary>
-    static List<int> Displayed(List<string> lines)
+    static List<int> Displayed(Host host)
     {
         var code = new int[5];
-        foreach (string l in lines.Where(l => l.EndsWith(" shown")))
-        {
-            string name = l.Split(' ')[0];
-            string word = name.TrimEnd('1', '2', '3', '4');
-            int place = name.Length == word.Length ? 0 : name[word.Length] - '0';
-            if (System.Array.IndexOf(digitNames, word) >= 0) code[place] = System.Array.IndexOf(digitNames, word);
-        }
+        for (int place = 0; place < 5; place++)
+            for (int d = 0; d < 10; d++)
+                if (host.Do("show " + digitNames[d] + (place == 0 ? "" : place.ToString()))[0].Contains(" shown at ")) code[place] = d;
         return code.ToList();
     }
 
@@ -26,7 +22,13 @@ public class PuzzleTests
         var host = new Host(false, 3);
         var lines = host.Do("goto 1.5 0 -1.5");
         Assert.Contains("KeyPad shown", lines);
-        foreach (int d in Displayed(lines)) lines = host.Do("click KeyPad AddDigit " + d);
+        List<int> code = Displayed(host);
+        // Digits typed before walking away are cleared.
+        host.Do("click CodePanel AddDigit 4");
+        host.Do("goto 0 0 0");
+        host.Do("goto 1.5 0 -1.5");
+        foreach (int d in code) lines = host.Do("click CodePanel AddDigit " + d);
+        Assert.Contains("codeText text \"" + string.Concat(code) + "\"", lines);
         Assert.Contains("BecVerde shown", lines);
         Assert.Contains("Descuiat1 played", lines);
         host.Do("tap DulapKeyPad");
@@ -39,13 +41,15 @@ public class PuzzleTests
         var host = new Host(false, 3);
         host.Do("goto EInCol1");
         List<string> lines = null;
-        foreach (char d in "12345") lines = host.Do("click KeyPad1 AddDigit " + d);
+        foreach (char d in "12345") lines = host.Do("click CodePanel1 AddDigit " + d);
         Assert.Contains("KeyPad1.BecVerde shown", lines);
         host.Do("tap KeyPad1.DulapKeyPad");
         Assert.Contains("KeyPad1.DulapKeyPad turned to 0.00 -172.65 0.00", host.Do("wait 2.2"));
-        host.Do("goto 0 0 0");
+        host.Do("goto PadLock");
+        host.Do("tap PadLock.DulapKeyPad");
+        Assert.DoesNotContain(host.Do("wait 1"), l => l.StartsWith("PadLock.DulapKeyPad"));
         Assert.Contains("PadLock.BecVerde shown", host.Do("set PadLock input 12345"));
-        host.Do("tap DulapKeyPad");
+        host.Do("tap PadLock.DulapKeyPad");
         Assert.Contains("PadLock.DulapKeyPad turned to 0.00 -90.00 0.00", host.Do("wait 2"));
     }
 
@@ -54,10 +58,10 @@ public class PuzzleTests
     {
         var host = new Host(false, 3);
         host.Do("goto 1.5 0 -1.5");
-        host.Do("click KeyPad AddDigit 0");
-        Assert.Contains("codeText text \"7\"", host.Do("click KeyPad AddDigit 7"));
-        foreach (char d in "1234") host.Do("click KeyPad AddDigit " + d);
-        Assert.Contains("Error played", host.Do("click KeyPad AddDigit 5"));
+        host.Do("click CodePanel AddDigit 0");
+        Assert.Contains("codeText text \"7\"", host.Do("click CodePanel AddDigit 7"));
+        foreach (char d in "1234") host.Do("click CodePanel AddDigit " + d);
+        Assert.Contains("Error played", host.Do("click CodePanel AddDigit 5"));
         Assert.Contains("codeText text \"0\"", host.Do("wait 0.1"));
         Assert.Contains("KeyPad hidden", host.Do("goto 0 0 -5"));
     }
@@ -87,6 +91,13 @@ public class PuzzleTests
         Assert.DoesNotContain(host.Do("wait 1"), l => l.StartsWith("CiocanPeJos"));
         host.Do("tap Sertar");
         Assert.Contains("CiocanPeJos moved to -2.44 -1.34 -3.09", host.Do("wait 2"));
+        // The fence key and the dining-hall key ride the drawers the layout puts them in.
+        host = new Host(false, 20);
+        host.Do("tap Sertar3");
+        Assert.Contains("CheieElectricFencePeJos moved to 3.09 -1.34 -4.44", host.Do("wait 2"));
+        host = new Host(false, 26);
+        host.Do("tap Sertar2");
+        Assert.Contains("CheieSalaMesePeJos moved to -2.44 -2.22 -2.43", host.Do("wait 2"));
     }
 
     [Fact]
