@@ -240,8 +240,6 @@ public static class Joc
         for (int n = 2; n <= 32; n++) Zones.Add(("submasa" + n, "submasa" + n));
         for (int i = 0; i < Zones.Count; i++)
             Obj(Zones[i].name, new Vector3(-60 + 6 * (i % 21), 0, -30 - 8 * (i / 21)), Zones[i].tag, radius: 1f, trigger: true);
-        // Where an enemy walks in, it no longer stops for a door.
-        Obj("NuDeschide", new Vector3(0, 0, -46), "NuDeschide", radius: 1f, trigger: true);
         Engine.Find("PlacaMetalVeceu").AddComponent<placametalveceu>();
         Engine.Find("EInCol1").AddComponent<EInCol1>();
         Engine.Find("PadLock").AddComponent<PadLock>();
@@ -257,6 +255,8 @@ public static class Joc
 
         Enemy<NPC>("gigi", 1);
         Enemy<NPC1>("gigi1", -1);
+        // Over gigi1's door and made after it, so that gigi1 walks through that door without stopping.
+        Obj("NuDeschide", new Vector3(-40, 0, 10), "NuDeschide", radius: 0.5f, trigger: true);
 
         Obj("Pause", Vector3.zero).AddComponent<Pause>();
         Obj("MoveBuzzer", new Vector3(0, 5, -20)).AddComponent<MoveBuzzer>();
@@ -302,6 +302,9 @@ public static class Joc
         GameObject door = Obj("Usa" + name, new Vector3(40 * side, 0, 10));
         door.AddComponent<DoorScriptX>();
         Obj("Usa" + name + "Maner", Vector3.zero, "DoorX", parent: door.transform, radius: 0.5f, trigger: true);
+        // Walls on the patrol's inner and back sides, between it and the hiding spots and the respawn point.
+        for (int z = -3; z <= 35; z += 2) Obj("Perete", new Vector3(33 * side, 0, z), radius: 2f);
+        for (int x = 35; x <= 59; x += 2) Obj("Perete", new Vector3(x * side, 0, -3), radius: 2f);
     }
 
     /// <summary>Gives every script's unset object fields the object of their name.</summary>

@@ -28,6 +28,8 @@ public class EnemyTests
         host.Do("wait 15");
         var lines = host.Do("wait 1");
         Assert.Contains("gigi animator Idle true", lines);
+        // gigi1's door lies in a NuDeschide zone.
+        Assert.DoesNotContain("gigi1 animator Idle true", lines);
         Assert.DoesNotContain(host.Do("wait 1"), l => l.StartsWith("gigi moved"));
         lines = host.Do("wait 2");
         Assert.Contains("gigi animator Merge true", lines);
@@ -70,6 +72,26 @@ public class EnemyTests
         Assert.Contains("CameraMea shown", lines);
         var speeds = host.Do("show Eu").Where(l => l.Contains("Speed")).Select(l => l.Split(" = ")[1]);
         Assert.Equal(new[] { "9.00", "5.00", "5.00" }, speeds);
+        // Out of the enemy's sight again, the player can hide.
+        host.Do("goto 0 0 0");
+        host.Do("wait 0.5");
+        Assert.Contains("ButonHide shown", host.Do("goto submasa2"));
+    }
+
+    [Fact]
+    public void ThePlayerSeenHidesOnceAWallBlocksTheSight()
+    {
+        var host = Start();
+        host.Do("goto 40 0 30");
+        host.Do("wait 0.5");
+        Assert.Equal("true", Field(host, "gigi", "NPC.ochit"));
+        host.Do("goto submasa2");
+        Assert.Contains("ButonHide is not shown", host.Do("press ButonHide"));
+        host.Do("goto 0 0 0");
+        host.Do("wait 0.5");
+        Assert.Equal("false", Field(host, "gigi", "NPC.ochit"));
+        Assert.Contains("ButonHide shown", host.Do("goto submasa2"));
+        Assert.Contains("Eu hidden", host.Do("press ButonHide"));
     }
 
     [Fact]
