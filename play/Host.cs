@@ -152,11 +152,15 @@ public class Host
                 Engine.ReleaseKey(Key(w[1]));
                 break;
             case "hold":
-                Engine.PressKey(Key(w[1]));
+                if (Button(w[1]) is GameObject down)
+                    foreach (var h in down.Components.OfType<IPointerDownHandler>()) h.OnPointerDown(new PointerEventData { position = centre });
+                else Engine.PressKey(Key(w[1]));
                 Engine.Step(Frame);
                 break;
             case "release":
-                Engine.ReleaseKey(Key(w[1]));
+                if (Button(w[1]) is GameObject up)
+                    foreach (var h in up.Components.OfType<IPointerUpHandler>()) h.OnPointerUp(new PointerEventData { position = centre });
+                else Engine.ReleaseKey(Key(w[1]));
                 Engine.Step(Frame);
                 break;
             case "axis":
@@ -213,6 +217,10 @@ public class Host
     static GameObject Object(string name) => Engine.Find(name) ?? throw new ArgumentException(name);
 
     static KeyCode Key(string k) => Enum.Parse<KeyCode>(k, true);
+
+    /// <summary>The UI button of that name, or none where the name is a key's.</summary>
+    static GameObject Button(string name) =>
+        Engine.Find(name) is GameObject b && b.Components.OfType<IPointerDownHandler>().Any() ? b : null;
 
     static void Click(string[] w, List<string> lines)
     {

@@ -24,7 +24,7 @@ public static class Joc
     {
         ["Eu"] = "Eu", ["EuColider"] = "Eu", ["plyer"] = "Eu", ["ilbat"] = "Eu", ["ok1"] = "Eu",
         ["infata"] = "Eu", ["inspate"] = "Eu", ["inlateral"] = "Eu",
-        ["handle2"] = "MoveJoystick", ["buton"] = "TouchField", ["Pressed2"] = "Crouch1", ["Pressed3"] = "ButonHide",
+        ["cam"] = "camera1", ["handle2"] = "MoveJoystick", ["buton"] = "TouchField", ["Pressed2"] = "Crouch1", ["Pressed3"] = "ButonHide",
         ["intrat1"] = "TrigerUsaIntrare", ["open1"] = "DoorY",
         ["mor"] = "gigi", ["tevede"] = "gigi", ["gigiloveste"] = "gigi",
         ["mor1"] = "gigi1", ["tevede1"] = "gigi1", ["gigi1loveste"] = "gigi1",
@@ -150,7 +150,7 @@ public static class Joc
         eu = Obj("Eu", Vector3.zero, "Eu");
         CapsuleCollider capsule = eu.AddComponent<CapsuleCollider>();
         capsule.height = 4.6f;
-        // As wide as the capsule is tall, so that a sight line a unit above an enemy's feet meets it.
+        // Wide enough that a sight line a unit above an enemy's feet meets it.
         capsule.radius = 1.2f;
         eu.AddComponent<CharacterController>().height = 1.8f;
         eu.AddComponent<RigidbodyFirstPersonController>();

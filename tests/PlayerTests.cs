@@ -10,8 +10,9 @@ public class PlayerTests
     [Fact]
     public void JoystickMovesThePlayerAndTheLookAreaTurnsIt()
     {
-        var lines = Play.Run("joystick 0 1", "wait 1", "joystick 0 0", "look 30 0");
+        var lines = Play.Run("joystick 0 1", "wait 1", "joystick 0 0", "look 0 40", "look 30 0");
         Assert.Contains("Eu moved to 0.00 0.00 8.00", lines);
+        Assert.Contains("camera1 turned to -40.00 0.00 0.00", lines);
         Assert.Contains("Eu turned to 0.00 30.00 0.00", Play.Last(lines));
     }
 
@@ -35,6 +36,10 @@ public class PlayerTests
         Assert.DoesNotContain(Play.Last(lines), l => l.StartsWith("Eu moved"));
         lines = Play.Run("goto ColiderCrouch", "press Crouch1", "goto 0 0 -20", "press Crouch1");
         Assert.Contains("Eu moved to 0.00 1.30 -20.00", Play.Last(lines));
+        // A press held under the ceiling stands the player up on the first frame out of it.
+        lines = Play.Run("press Crouch1", "goto ColiderCrouch", "hold Crouch1", "goto 0 0 0");
+        Assert.DoesNotContain(lines.SkipWhile(l => l != "> hold Crouch1").TakeWhile(l => l != "> goto 0 0 0"), l => l.StartsWith("Eu moved"));
+        Assert.Contains("Eu moved to 0.00 1.30 0.00", Play.Last(lines));
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 // Stand-in for the Standard Assets first-person controller: the members the game calls. Each frame it
 // moves its object by RunAxis at the movement speeds (y forward or back, x sideways) and turns it about
-// y by LookAxis.x degrees. There is no rigidbody.
+// y by LookAxis.x degrees and its camera about x by LookAxis.y degrees (up for a drag up). There is no
+// rigidbody.
 using UnityEngine;
 
 namespace UnityStandardAssets.Characters.FirstPerson
@@ -19,6 +20,7 @@ namespace UnityStandardAssets.Characters.FirstPerson
             public Vector2 LookAxis;
         }
 
+        public Camera cam;
         public Vector2 RunAxis;
         public MouseLook mouseLook = new MouseLook();
         public MovementSettings movementSettings = new MovementSettings();
@@ -29,6 +31,7 @@ namespace UnityStandardAssets.Characters.FirstPerson
             float side = RunAxis.x * movementSettings.StrafeSpeed;
             transform.position += (transform.forward * forward + transform.right * side) * Time.deltaTime;
             transform.rotation = transform.rotation * Quaternion.Euler(0f, mouseLook.LookAxis.x, 0f);
+            cam.transform.localRotation = cam.transform.localRotation * Quaternion.Euler(-mouseLook.LookAxis.y, 0f, 0f);
         }
     }
 }

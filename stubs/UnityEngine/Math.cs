@@ -85,9 +85,11 @@ namespace UnityEngine
         {
             get
             {
-                float m12 = 2 * (y * z - w * x), m02 = 2 * (x * z + w * y), m22 = 1 - 2 * (x * x + y * y);
-                float m10 = 2 * (x * y + w * z), m11 = 1 - 2 * (x * x + z * z);
-                double ex = Math.Asin(Math.Clamp(-m12, -1f, 1f)), ey = Math.Atan2(m02, m22), ez = Math.Atan2(m10, m11);
+                // In double, and x from its sine and cosine, so that angles near 90 degrees about x keep their precision.
+                double qx = x, qy = y, qz = z, qw = w;
+                double m12 = 2 * (qy * qz - qw * qx), m02 = 2 * (qx * qz + qw * qy), m22 = 1 - 2 * (qx * qx + qy * qy);
+                double m10 = 2 * (qx * qy + qw * qz), m11 = 1 - 2 * (qx * qx + qz * qz);
+                double ex = Math.Atan2(-m12, Math.Sqrt(m10 * m10 + m11 * m11)), ey = Math.Atan2(m02, m22), ez = Math.Atan2(m10, m11);
                 return new Vector3(Deg(ex), Deg(ey), Deg(ez));
             }
         }
