@@ -142,9 +142,9 @@ public class Host
             case "press":
                 GameObject button = Engine.Find(w[1]);
                 if (button == null || !button.activeInHierarchy) { lines.Add(w[1] + " is not shown"); break; }
-                foreach (var h in button.Components.OfType<IPointerDownHandler>()) h.OnPointerDown(new PointerEventData { position = centre });
+                Pointer(button, true);
                 Engine.Step(Frame);
-                foreach (var h in button.Components.OfType<IPointerUpHandler>()) h.OnPointerUp(new PointerEventData { position = centre });
+                Pointer(button, false);
                 break;
             case "key":
                 Engine.PressKey(Key(w[1]));
@@ -152,14 +152,12 @@ public class Host
                 Engine.ReleaseKey(Key(w[1]));
                 break;
             case "hold":
-                if (Button(w[1]) is GameObject down)
-                    foreach (var h in down.Components.OfType<IPointerDownHandler>()) h.OnPointerDown(new PointerEventData { position = centre });
+                if (Button(w[1]) is GameObject down) Pointer(down, true);
                 else Engine.PressKey(Key(w[1]));
                 Engine.Step(Frame);
                 break;
             case "release":
-                if (Button(w[1]) is GameObject up)
-                    foreach (var h in up.Components.OfType<IPointerUpHandler>()) h.OnPointerUp(new PointerEventData { position = centre });
+                if (Button(w[1]) is GameObject up) Pointer(up, false);
                 else Engine.ReleaseKey(Key(w[1]));
                 Engine.Step(Frame);
                 break;
@@ -221,6 +219,14 @@ public class Host
     /// <summary>The UI button of that name, or none where the name is a key's.</summary>
     static GameObject Button(string name) =>
         Engine.Find(name) is GameObject b && b.Components.OfType<IPointerDownHandler>().Any() ? b : null;
+
+    /// <summary>A finger put down on a UI button, or lifted from it.</summary>
+    static void Pointer(GameObject button, bool down)
+    {
+        var e = new PointerEventData { position = centre };
+        if (down) foreach (var h in button.Components.OfType<IPointerDownHandler>()) h.OnPointerDown(e);
+        else foreach (var h in button.Components.OfType<IPointerUpHandler>()) h.OnPointerUp(e);
+    }
 
     static void Click(string[] w, List<string> lines)
     {
