@@ -290,7 +290,7 @@ public static class Joc
     {
         string p = side > 0 ? "" : name + ".";
         GameObject npc = Obj(name, new Vector3(40 * side, 0, 15), radius: 0.5f);
-        npc.AddComponent<NavMeshAgent>();
+        npc.AddComponent<NavMeshAgent>().stoppingDistance = 0.9f;
         npc.AddComponent<Animator>();
         npc.AddComponent<T>();
         typeof(T).GetField("sightDist").SetValue(npc.GetComponent<T>(), 10f);

@@ -76,6 +76,10 @@ public class EnemyTests
         host.Do("goto 0 0 0");
         host.Do("wait 0.5");
         Assert.Contains("ButonHide shown", host.Do("goto submasa2"));
+        // Caught with a wall behind him, the enemy stops short of him and still strikes.
+        host = Start();
+        host.Do("goto 44 0 1");
+        Assert.Contains("Eu moved to 0.00 0.00 -60.00", host.Do("wait 10"));
     }
 
     [Fact]

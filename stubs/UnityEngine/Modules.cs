@@ -28,6 +28,7 @@ namespace UnityEngine.AI
     {
         public float speed = 3.5f;
         public float acceleration = 8f;
+        public float stoppingDistance;
         Vector3? destination;
 
         public bool SetDestination(Vector3 target)
@@ -40,9 +41,8 @@ namespace UnityEngine.AI
         {
             if (destination == null) return;
             Vector3 to = destination.Value - transform.position;
-            float step = speed * dt;
-            if (to.magnitude <= step) transform.position = destination.Value;
-            else transform.position += to.normalized * step;
+            float step = Mathf.Min(speed * dt, to.magnitude - stoppingDistance);
+            if (step > 0) transform.position += to.normalized * step;
             Vector3 flat = new Vector3(to.x, 0, to.z);
             if (flat.magnitude > 1e-3f) transform.rotation = Quaternion.LookRotation(flat);
         }
