@@ -820,12 +820,13 @@ public class InteractScript : MonoBehaviour
                 {
                     if (CheieElectricFenceVAR == 0)
                     {
-                        // Opening the padlock uses up the fence key: the held copy is hidden and
-                        // the hand is emptied, but CheieElectricFenceVAR stays 0. Further
-                        // fence-key taps and the death drop still treat it as held.
+                        // Opening the padlock uses up the fence key: the held copy is hidden, the
+                        // hand is emptied, and CheieElectricFenceVAR leaves 0 and 1, so neither
+                        // a fence-key tap nor the death drop brings it back.
                         LacatElectricFence.SetActive(false);
                         LacatElectricFencePeJos.SetActive(true);
                         CheieElectricFence.SetActive(false);
+                        CheieElectricFenceVAR = 2;
                         Inventory.keys[92] = true;
                         InMana = 1;
                         picatpejos = true;

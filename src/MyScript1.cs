@@ -474,9 +474,13 @@ public class MyScript1 : MonoBehaviour
 
     private void OnTriggerExit(Collider other)
     {
-        // This runs on exit from any trigger, whatever its tag. Leaving one zone while still
-        // inside another clears the crouch lock and every hiding flag.
-        ok = 0;
+        // This runs on exit from any trigger, whatever its tag. The crouch lock clears only on
+        // leaving the low ceiling; leaving one zone while still inside another clears every
+        // hiding flag.
+        if (other.gameObject.tag == "ColiderCrouch")
+        {
+            ok = 0;
+        }
 
         TeAscunzi = false;
         TeAscunzi2 = false;

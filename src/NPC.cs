@@ -205,6 +205,10 @@ public class NPC : MonoBehaviour
                 ochit = false;
             }
         }
+        else
+        {
+            ochit = false;
+        }
     }
 
     private void Update()
@@ -405,10 +409,11 @@ public class NPC : MonoBehaviour
         }
 
         // After 15 s of searching without a fresh sighting, which resets timeCauta, the enemy
-        // gives up.
+        // gives up, and the search time starts again for the next chase.
         if (timeCauta > 15f)
         {
             gasit = false;
+            timeCauta = 0f;
         }
 
 
@@ -466,12 +471,14 @@ public class NPC : MonoBehaviour
             infata.movementSettings.ForwardSpeed = 0f;
             inspate.movementSettings.BackwardSpeed = 0f;
             inlateral.movementSettings.StrafeSpeed = 0f;
-            // muzicamortodata makes the death music start once per attack; it is cleared on
+            // muzicamortodata makes the death music start once per attack, and the timer start
+            // from the attack's first frame, whatever a door pause left in it; it is cleared on
             // respawn.
             if (!muzicamortodata)
             {
                 MusicDead.PlayDelayed(0.3f);
                 muzicamortodata = true;
+                timer = Time.deltaTime;
             }
             if (timer > 0.7f)
             {

@@ -197,6 +197,10 @@ public class NPC1 : MonoBehaviour
                 ochit = false;
             }
         }
+        else
+        {
+            ochit = false;
+        }
     }
     private void Update()
     {
@@ -386,6 +390,7 @@ public class NPC1 : MonoBehaviour
         if (timeCauta > 15f)
         {
             gasit = false;
+            timeCauta = 0f;
         }
         
         if (fanuamratoare)
@@ -424,8 +429,8 @@ public class NPC1 : MonoBehaviour
             ajunsLaMine = false;
         }
 
-        // Reads as ajunsLaMine && (ochit || timeCauta < 4.5). The shared timer drives death at 0.7
-        // s and respawn at 8 s.
+        // Reads as ajunsLaMine && (ochit || timeCauta < 4.5). The shared timer, restarted as the
+        // strike begins, drives death at 0.7 s and respawn at 8 s.
         if (ajunsLaMine == true && ochit == true || ajunsLaMine == true && timeCauta < 4.5f)
         {
             anim.SetBool("Idle", false);
@@ -440,6 +445,7 @@ public class NPC1 : MonoBehaviour
             {
                 MusicDead.PlayDelayed(0.3f);
                 muzicamortodata = true;
+                timer = Time.deltaTime;
             }
 
             if (timer > 0.7f)

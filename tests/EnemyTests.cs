@@ -34,6 +34,13 @@ public class EnemyTests
         lines = host.Do("wait 2");
         Assert.Contains("gigi animator Merge true", lines);
         Assert.Contains(lines, l => l.StartsWith("gigi moved"));
+        // Reached in the pause, it still takes 0.7 s to strike.
+        host = Start();
+        host.Do("wait 15");
+        host.Do("wait 1.5");
+        Assert.Contains("gigi animator Loveste true", host.Do("goto 40.4 0 13"));
+        Assert.DoesNotContain("CameraMor shown", host.Do("wait 0.2"));
+        Assert.Contains("CameraMor shown", host.Do("wait 0.6"));
     }
 
     [Fact]
@@ -109,5 +116,10 @@ public class EnemyTests
         Assert.Equal("true", Field(host, "gigi", "NPC.gasit"));
         host.Do("wait 1.5");
         Assert.Equal("false", Field(host, "gigi", "NPC.gasit"));
+        // The chase over, a noise draws it again.
+        host.Do("goto 0 0 0");
+        host.Do("tap CiocanPeJos");
+        host.Do("goto 15 0 -20");
+        Assert.Contains("CheckpointSunet moved to 15.00 0.00 -20.00", host.Do("tap Ciocan"));
     }
 }

@@ -1,4 +1,5 @@
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 public class PlayerTests
@@ -40,6 +41,11 @@ public class PlayerTests
         lines = Play.Run("press Crouch1", "goto ColiderCrouch", "hold Crouch1", "goto 0 0 0");
         Assert.DoesNotContain(lines.SkipWhile(l => l != "> hold Crouch1").TakeWhile(l => l != "> goto 0 0 0"), l => l.StartsWith("Eu moved"));
         Assert.Contains("Eu moved to 0.00 1.30 0.00", Play.Last(lines));
+        // Leaving another zone while still under the ceiling keeps the lock.
+        var host = new Host(false, 3);
+        Engine.Find("MesajBlockZona").transform.position = new Vector3(-58.5f, 0, -30);
+        lines = Play.Run(host, "goto ColiderCrouch", "press Crouch1", "goto -61.5 0 -30", "press Crouch1");
+        Assert.DoesNotContain(Play.Last(lines), l => l.StartsWith("Eu moved"));
     }
 
     [Fact]

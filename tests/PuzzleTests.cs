@@ -91,13 +91,16 @@ public class PuzzleTests
         Assert.DoesNotContain(host.Do("wait 1"), l => l.StartsWith("CiocanPeJos"));
         host.Do("tap Sertar");
         Assert.Contains("CiocanPeJos moved to -2.44 -1.34 -3.09", host.Do("wait 2"));
-        // The fence key and the dining-hall key ride the drawers the layout puts them in.
+        // The fence, dining-hall and kitchen keys ride the drawers the layout puts them in.
         host = new Host(false, 20);
         host.Do("tap Sertar3");
         Assert.Contains("CheieElectricFencePeJos moved to 3.09 -1.34 -4.44", host.Do("wait 2"));
         host = new Host(false, 26);
         host.Do("tap Sertar2");
         Assert.Contains("CheieSalaMesePeJos moved to -2.44 -2.22 -2.43", host.Do("wait 2"));
+        host = new Host(false, 5);
+        host.Do("tap Sertar2");
+        Assert.Contains("CheieBucatariePeJos moved to -2.44 -2.22 -2.43", host.Do("wait 2"));
     }
 
     [Fact]
