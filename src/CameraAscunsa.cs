@@ -89,15 +89,15 @@ public bool SystemSecurityOn = true;
 
 
 
-private int a = 1;
-private int b = 1;
-private int aa = 1;
-private int bb = 1;
-private int aaa = 1;
-private int bbb = 1;
-private int aaaa = 1;
-private int bbbb = 1;
-private int aaaaa = 1;
+private int semnSertar = 1;
+private int semnSertar2 = 1;
+private int semnSertar3 = 1;
+private int semnSertar4 = 1;
+private int semnSertar5 = 1;
+private int semnSertar6 = 1;
+private int semnSertar7 = 1;
+private int semnSertar8 = 1;
+private int semnUsaCelule = 1;
 
 /// <summary>
 /// Count of accepted presses on the toilet object, starting at 1.
@@ -530,9 +530,9 @@ private int ok = 0;
                 else if (hit.collider.CompareTag("Sertar"))
                 {
                     //apasare inchide si invers
-                    if (sertar2.Deschis == 0 && a > 0)
+                    if (sertar2.Deschis == 0 && semnSertar > 0)
                     {
-                        a = a * -1;
+                        semnSertar = semnSertar * -1;
                         sertar2.Deschis = 1;
 
                         // Only one of the open and close scripts is enabled at a time, so the two
@@ -543,7 +543,7 @@ private int ok = 0;
                     else
                         if (sertar.Deschis1 == 0)
                     {
-                        a = a * -1;
+                        semnSertar = semnSertar * -1;
                         sertar.Deschis1 = 1;
                         sertar.GetComponent<DeschideSertar>().enabled = false;
                         sertar2.GetComponent<InchideSertar>().enabled = true;
@@ -560,11 +560,11 @@ private int ok = 0;
                 }
                 else if (hit.collider.CompareTag("Sertar2"))
                 {
-                    // Same alternating pattern as the first drawer, using b and the
+                    // Same alternating pattern as the first drawer, using semnSertar2 and the
                     // DeschideSertar2/InchideSertar2 pair.
-                    if (sertar3.Deschis3 == 0 && b > 0)
+                    if (sertar3.Deschis3 == 0 && semnSertar2 > 0)
                     {
-                        b = b * -1;
+                        semnSertar2 = semnSertar2 * -1;
                         sertar3.Deschis3 = 1;
 
                         sertar1.GetComponent<DeschideSertar2>().enabled = true;
@@ -573,7 +573,7 @@ private int ok = 0;
                     else
                         if (sertar1.Deschis2 == 0)
                     {
-                        b = b * -1;
+                        semnSertar2 = semnSertar2 * -1;
                         sertar1.Deschis2 = 1;
                         sertar1.GetComponent<DeschideSertar2>().enabled = false;
                         sertar3.GetComponent<InchideSertar2>().enabled = true;
@@ -596,9 +596,9 @@ private int ok = 0;
                 else if (hit.collider.CompareTag("Sertar3"))
                 {
                     //apasare inchide si invers
-                    if (sertarr2.Deschis == 0 && aa > 0)
+                    if (sertarr2.Deschis == 0 && semnSertar3 > 0)
                     {
-                        aa = aa * -1;
+                        semnSertar3 = semnSertar3 * -1;
                         sertarr2.Deschis = 1;
 
                         sertarr.GetComponent<DeschideSertar>().enabled = true;
@@ -607,7 +607,7 @@ private int ok = 0;
                     else
                         if (sertarr.Deschis1 == 0)
                     {
-                        aa = aa * -1;
+                        semnSertar3 = semnSertar3 * -1;
                         sertarr.Deschis1 = 1;
                         sertarr.GetComponent<DeschideSertar>().enabled = false;
                         sertarr2.GetComponent<InchideSertar>().enabled = true;
@@ -622,9 +622,9 @@ private int ok = 0;
                 }
                 else if (hit.collider.CompareTag("Sertar4"))
                 {
-                    if (sertarr3.Deschis3 == 0 && bb > 0)
+                    if (sertarr3.Deschis3 == 0 && semnSertar4 > 0)
                     {
-                        bb = bb * -1;
+                        semnSertar4 = semnSertar4 * -1;
                         sertarr3.Deschis3 = 1;
 
                         sertarr1.GetComponent<DeschideSertar2>().enabled = true;
@@ -633,7 +633,7 @@ private int ok = 0;
                     else
                         if (sertarr1.Deschis2 == 0)
                     {
-                        bb = bb * -1;
+                        semnSertar4 = semnSertar4 * -1;
                         sertarr1.Deschis2 = 1;
                         sertarr1.GetComponent<DeschideSertar2>().enabled = false;
                         sertarr3.GetComponent<InchideSertar2>().enabled = true;
@@ -653,9 +653,9 @@ private int ok = 0;
                 else if (hit.collider.CompareTag("Sertar5"))
                 {
                     //apasare inchide si invers
-                    if (sertarrr2.Deschis == 0 && aaa > 0)
+                    if (sertarrr2.Deschis == 0 && semnSertar5 > 0)
                     {
-                        aaa = aaa * -1;
+                        semnSertar5 = semnSertar5 * -1;
                         sertarrr2.Deschis = 1;
 
                         sertarrr.GetComponent<DeschideSertar>().enabled = true;
@@ -664,7 +664,7 @@ private int ok = 0;
                     else
                         if (sertarrr.Deschis1 == 0)
                     {
-                        aaa = aaa * -1;
+                        semnSertar5 = semnSertar5 * -1;
                         sertarrr.Deschis1 = 1;
                         sertarrr.GetComponent<DeschideSertar>().enabled = false;
                         sertarrr2.GetComponent<InchideSertar>().enabled = true;
@@ -679,9 +679,9 @@ private int ok = 0;
                 }
                 else if (hit.collider.CompareTag("Sertar6"))
                 {
-                    if (sertarrr3.Deschis3 == 0 && bbb > 0)
+                    if (sertarrr3.Deschis3 == 0 && semnSertar6 > 0)
                     {
-                        bbb = bbb * -1;
+                        semnSertar6 = semnSertar6 * -1;
                         sertarrr3.Deschis3 = 1;
 
                         sertarrr1.GetComponent<DeschideSertar2>().enabled = true;
@@ -690,7 +690,7 @@ private int ok = 0;
                     else
                         if (sertarrr1.Deschis2 == 0)
                     {
-                        bbb = bbb * -1;
+                        semnSertar6 = semnSertar6 * -1;
                         sertarrr1.Deschis2 = 1;
                         sertarrr1.GetComponent<DeschideSertar2>().enabled = false;
                         sertarrr3.GetComponent<InchideSertar2>().enabled = true;
@@ -710,9 +710,9 @@ private int ok = 0;
                 else if (hit.collider.CompareTag("Sertar7"))
                 {
                     //apasare inchide si invers
-                    if (sertarrrr2.Deschis == 0 && aaaa > 0)
+                    if (sertarrrr2.Deschis == 0 && semnSertar7 > 0)
                     {
-                        aaaa = aaaa * -1;
+                        semnSertar7 = semnSertar7 * -1;
                         sertarrrr2.Deschis = 1;
 
                         sertarrrr.GetComponent<DeschideSertar>().enabled = true;
@@ -721,7 +721,7 @@ private int ok = 0;
                     else
                         if (sertarrrr.Deschis1 == 0)
                     {
-                        aaaa = aaaa * -1;
+                        semnSertar7 = semnSertar7 * -1;
                         sertarrrr.Deschis1 = 1;
                         sertarrrr.GetComponent<DeschideSertar>().enabled = false;
                         sertarrrr2.GetComponent<InchideSertar>().enabled = true;
@@ -736,9 +736,9 @@ private int ok = 0;
                 }
                 else if (hit.collider.CompareTag("Sertar8"))
                 {
-                    if (sertarrrr3.Deschis3 == 0 && bbbb > 0)
+                    if (sertarrrr3.Deschis3 == 0 && semnSertar8 > 0)
                     {
-                        bbbb = bbbb * -1;
+                        semnSertar8 = semnSertar8 * -1;
                         sertarrrr3.Deschis3 = 1;
 
                         sertarrrr1.GetComponent<DeschideSertar2>().enabled = true;
@@ -747,7 +747,7 @@ private int ok = 0;
                     else
                         if (sertarrrr1.Deschis2 == 0)
                     {
-                        bbbb = bbbb * -1;
+                        semnSertar8 = semnSertar8 * -1;
                         sertarrrr1.Deschis2 = 1;
                         sertarrrr1.GetComponent<DeschideSertar2>().enabled = false;
                         sertarrrr3.GetComponent<InchideSertar2>().enabled = true;
@@ -783,9 +783,9 @@ private int ok = 0;
 
                     // The opening and closing animation scripts are toggled on every lever tap,
                     // whether or not the door script changed state above.
-                    if (Usa1.Deschis == 0 && aaaaa > 0)
+                    if (Usa1.Deschis == 0 && semnUsaCelule > 0)
                     {
-                        aaaaa = aaaaa * -1;
+                        semnUsaCelule = semnUsaCelule * -1;
                         Usa1.Deschis = 1;
 
                         Usa.GetComponent<DeschideUsaCelule>().enabled = true;
@@ -794,7 +794,7 @@ private int ok = 0;
                     else
                         if (Usa.Deschis1 == 0)
                     {
-                        aaaaa = aaaaa * -1;
+                        semnUsaCelule = semnUsaCelule * -1;
                         Usa.Deschis1 = 1;
                         Usa.GetComponent<DeschideUsaCelule>().enabled = false;
                         Usa1.GetComponent<InchideUsaCe>().enabled = true;

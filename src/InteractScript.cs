@@ -159,14 +159,14 @@ public class InteractScript : MonoBehaviour
     /// positive value is required only on the opening branch, so a drawer cannot open twice in a
     /// row.
     /// </summary>
-    private int a = 1, b = 1;
-    private int aa = 1, bb = 1;
-    private int aaa = 1, bbb = 1;
-    private int aaaa = 1, bbbb = 1;
+    private int semnSertar = 1, semnSertar2 = 1;
+    private int semnSertar3 = 1, semnSertar4 = 1;
+    private int semnSertar5 = 1, semnSertar6 = 1;
+    private int semnSertar7 = 1, semnSertar8 = 1;
     /// <summary>
     /// Same sign toggle, used for the cell door driven by ManetaUsaCelule.
     /// </summary>
-    private int aaaaa = 1;
+    private int semnUsaCelule = 1;
     /// <summary>
     /// Each plank check drops to 0 once that plank is knocked down with the hammer. UsaIntrareBeci
     /// acts only when all three are 0.
@@ -1181,9 +1181,9 @@ public class InteractScript : MonoBehaviour
                     // The drawer opens when its closer reports Deschis == 0 and the sign flag is
                     // positive. Otherwise it closes if the opener reports Deschis1 == 0. Each
                     // branch sets the other mover's state to 1 and swaps which mover is enabled.
-                    if (sertar2.Deschis == 0 && a > 0)
+                    if (sertar2.Deschis == 0 && semnSertar > 0)
                     {
-                        a *= -1;
+                        semnSertar *= -1;
 
                         sertar2.Deschis = 1;
                         sertar.GetComponent<DeschideSertar>().enabled = true;
@@ -1193,7 +1193,7 @@ public class InteractScript : MonoBehaviour
 
                     }
                     else if(sertar.Deschis1 == 0){
-                        a *= -1;
+                        semnSertar *= -1;
                     
                         sertar.Deschis1 = 1;
                             
@@ -1220,9 +1220,9 @@ public class InteractScript : MonoBehaviour
                 }
                 else if (hit.collider.CompareTag("Sertar2"))
                 {
-                    if (sertar3.Deschis3 == 0 && b > 0)
+                    if (sertar3.Deschis3 == 0 && semnSertar2 > 0)
                     {
-                        b *= -1;
+                        semnSertar2 *= -1;
 
                         sertar3.Deschis3 = 1;
                         sertar1.GetComponent<DeschideSertar2>().enabled = true;
@@ -1233,7 +1233,7 @@ public class InteractScript : MonoBehaviour
                     }
                     else if (sertar1.Deschis2 == 0)
                     {
-                        b *= -1;
+                        semnSertar2 *= -1;
                         sertar1.Deschis2 = 1;
 
 
@@ -1252,9 +1252,9 @@ public class InteractScript : MonoBehaviour
 
                 else if (hit.collider.CompareTag("Sertar3"))
                 {
-                    if (sertarr2.Deschis == 0 && aa > 0)
+                    if (sertarr2.Deschis == 0 && semnSertar3 > 0)
                     {
-                        aa *= -1;
+                        semnSertar3 *= -1;
 
                         sertarr2.Deschis = 1;
                         sertarr.GetComponent<DeschideSertar>().enabled = true;
@@ -1265,7 +1265,7 @@ public class InteractScript : MonoBehaviour
                     }
                     else if (sertarr.Deschis1 == 0)
                     {
-                        aa *= -1;
+                        semnSertar3 *= -1;
 
                         sertarr.Deschis1 = 1;
 
@@ -1285,9 +1285,9 @@ public class InteractScript : MonoBehaviour
                 }
                 else if (hit.collider.CompareTag("Sertar4"))
                 {
-                    if (sertarr3.Deschis3 == 0 && bb > 0)
+                    if (sertarr3.Deschis3 == 0 && semnSertar4 > 0)
                     {
-                        bb *= -1;
+                        semnSertar4 *= -1;
 
                         sertarr3.Deschis3 = 1;
                         sertarr1.GetComponent<DeschideSertar2>().enabled = true;
@@ -1298,7 +1298,7 @@ public class InteractScript : MonoBehaviour
                     }
                     else if (sertarr1.Deschis2 == 0)
                     {
-                        bb *= -1;
+                        semnSertar4 *= -1;
                         sertarr1.Deschis2 = 1;
 
 
@@ -1317,9 +1317,9 @@ public class InteractScript : MonoBehaviour
 
                 else if (hit.collider.CompareTag("Sertar5"))
                 {
-                    if (sertarrr2.Deschis == 0 && aaa > 0)
+                    if (sertarrr2.Deschis == 0 && semnSertar5 > 0)
                     {
-                        aaa *= -1;
+                        semnSertar5 *= -1;
 
                         sertarrr2.Deschis = 1;
                         sertarrr.GetComponent<DeschideSertar>().enabled = true;
@@ -1330,7 +1330,7 @@ public class InteractScript : MonoBehaviour
                     }
                     else if (sertarrr.Deschis1 == 0)
                     {
-                        aaa *= -1;
+                        semnSertar5 *= -1;
 
                         sertarrr.Deschis1 = 1;
 
@@ -1349,9 +1349,9 @@ public class InteractScript : MonoBehaviour
 
                 else if (hit.collider.CompareTag("Sertar6"))
                 {
-                    if (sertarrr3.Deschis3 == 0 && bbb > 0)
+                    if (sertarrr3.Deschis3 == 0 && semnSertar6 > 0)
                     {
-                        bbb *= -1;
+                        semnSertar6 *= -1;
 
                         sertarrr3.Deschis3 = 1;
                         sertarrr1.GetComponent<DeschideSertar2>().enabled = true;
@@ -1362,7 +1362,7 @@ public class InteractScript : MonoBehaviour
                     }
                     else if (sertarrr1.Deschis2 == 0)
                     {
-                        bbb *= -1;
+                        semnSertar6 *= -1;
                         sertarrr1.Deschis2 = 1;
 
 
@@ -1381,9 +1381,9 @@ public class InteractScript : MonoBehaviour
 
                 else if (hit.collider.CompareTag("Sertar7"))
                 {
-                    if (sertarrrr2.Deschis == 0 && aaaa > 0)
+                    if (sertarrrr2.Deschis == 0 && semnSertar7 > 0)
                     {
-                        aaaa *= -1;
+                        semnSertar7 *= -1;
 
                         sertarrrr2.Deschis = 1;
                         sertarrrr.GetComponent<DeschideSertar>().enabled = true;
@@ -1394,7 +1394,7 @@ public class InteractScript : MonoBehaviour
                     }
                     else if (sertarrrr.Deschis1 == 0)
                     {
-                        aaaa *= -1;
+                        semnSertar7 *= -1;
                         sertarrrr.Deschis1 = 1;
 
 
@@ -1414,9 +1414,9 @@ public class InteractScript : MonoBehaviour
 
                 else if (hit.collider.CompareTag("Sertar8"))
                 {
-                    if (sertarrrr3.Deschis3 == 0 && bbbb > 0)
+                    if (sertarrrr3.Deschis3 == 0 && semnSertar8 > 0)
                     {
-                        bbbb *= -1;
+                        semnSertar8 *= -1;
 
                         sertarrrr3.Deschis3 = 1;
                         sertarrrr1.GetComponent<DeschideSertar2>().enabled = true;
@@ -1427,7 +1427,7 @@ public class InteractScript : MonoBehaviour
                     }
                     else if (sertarrrr1.Deschis2 == 0)
                     {
-                        bbbb *= -1;
+                        semnSertar8 *= -1;
                         sertarrrr1.Deschis2 = 1;
 
 
@@ -1455,16 +1455,16 @@ public class InteractScript : MonoBehaviour
                     {
                         Script12.ChangeDoorState();
                     }
-                    if (Usa1.Deschis == 0 && aaaaa > 0)
+                    if (Usa1.Deschis == 0 && semnUsaCelule > 0)
                     {
-                        aaaaa *= -1;
+                        semnUsaCelule *= -1;
                         Usa1.Deschis = 1;
                         Usa.GetComponent<DeschideUsaCelule>().enabled = true;
                         Usa1.GetComponent<InchideUsaCe>().enabled = false;
                     }
                     else if (Usa.Deschis1 == 0)
                     {
-                        aaaaa *= -1;
+                        semnUsaCelule *= -1;
                         Usa.Deschis1 = 1;
                         Usa.GetComponent<DeschideUsaCelule>().enabled = false;
                         Usa1.GetComponent<InchideUsaCe>().enabled = true;
