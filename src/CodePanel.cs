@@ -45,7 +45,7 @@ public class CodePanel : MonoBehaviour {
             // the bucket ranges floor them. For 12345 the remainders 5, 4.5, 3.45, 2.345 and
             // 1.2345 set cinci4, patru3, trei2, doi1 and unu, so suffix 4 holds the last digit and
             // no suffix the first.
-            cifra = (float)(parola1 % 10);
+            cifra = parola1 % 10;
             parola1 = parola1 / 10;
             if (cifra < 1) { zero4 = true; }
             else if (cifra >= 1 && cifra < 2) { unu4 = true; }
@@ -58,7 +58,7 @@ public class CodePanel : MonoBehaviour {
             else if (cifra >= 8 && cifra < 9) { opt4 = true; }
             else if (cifra >= 9 && cifra < 10) { noua4 = true; }
             
-            cifra1 = (float)(parola1 % 10);
+            cifra1 = parola1 % 10;
             parola1 = parola1 / 10;
             if (cifra1 < 1) { zero3 = true; }
             else if (cifra1 >= 1 && cifra1 < 2) { unu3 = true; }
@@ -71,7 +71,7 @@ public class CodePanel : MonoBehaviour {
             else if (cifra1 >= 8 && cifra1 < 9) { opt3 = true; }
             else if (cifra1 >= 9 && cifra1 < 10) { noua3 = true; }
 
-            cifra2 = (float)(parola1 % 10);
+            cifra2 = parola1 % 10;
             parola1 = parola1 / 10;
             if (cifra2 < 1) { zero2 = true; }
             else if (cifra2 >= 1 && cifra2 < 2) { unu2 = true; }
@@ -84,7 +84,7 @@ public class CodePanel : MonoBehaviour {
             else if (cifra2 >= 8 && cifra2 < 9) { opt2 = true; }
             else if (cifra2 >= 9 && cifra2 < 10) { noua2 = true; }
 
-            cifra3 = (float)(parola1 % 10);
+            cifra3 = parola1 % 10;
             parola1 = parola1 / 10;
             if (cifra3 < 1) { zero1 = true; }
             else if (cifra3 >= 1 && cifra3 < 2) { unu1 = true; }
@@ -97,7 +97,7 @@ public class CodePanel : MonoBehaviour {
             else if (cifra3 >= 8 && cifra3 < 9) { opt1 = true; }
             else if (cifra3 >= 9 && cifra3 < 10) { noua1 = true; }
 
-            cifra4 = (float)(parola1 % 10);
+            cifra4 = parola1 % 10;
             parola1 = parola1 / 10;
             if (cifra4 < 1) { zero = true; }
             else if (cifra4 >= 1 && cifra4 < 2) { unu = true; }
