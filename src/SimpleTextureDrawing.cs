@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 
 using AOT;
-using UnityEngine;
 
 public sealed class MonoPInvokeCallbackAttribute : System.Attribute
 {
