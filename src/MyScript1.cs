@@ -240,10 +240,6 @@ public class MyScript1 : MonoBehaviour
         MesajBlock.SetActive(false);
         Block.SetActive(true);
         ButonHide.SetActive(false);
-
-        EuColider.GetComponent<CapsuleCollider>();
-
-        camera1.GetComponent<Camera>();
     }
 
     void OnTriggerEnter(Collider other)

@@ -6,7 +6,6 @@ public class Scara : MonoBehaviour
     int i;
     int ok = 1;
     void Start () {
-        CapsuleCollider cap = EuColider.GetComponent<CapsuleCollider>();
 
     }
 
